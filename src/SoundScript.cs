@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class SoundScript : MonoBehaviour {
+
+    public AudioSource source;
+    public AudioClip clipCarpisma;
+    void Awake()
+    {
+        source = GetComponent<AudioSource>();
+    }
+    void OnTriggerEnter2D(Collider2D other)
+    {
+        // Only objects tagged "Top" play the sound. Decoys carry another tag and stay silent.
+        if(other.gameObject.tag == "Top")
+        {
+            // The listener volume scales all output too, so the hit is scaled twice. At 0.75, it
+            // plays at about 0.56.
+            source.PlayOneShot(clipCarpisma, AudioListener.volume);
+        }
+    }
+}
