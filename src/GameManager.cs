@@ -406,6 +406,7 @@ public class GameManager : MonoBehaviour {
         yield return new WaitForSeconds(1f);
         pauseBreakCounter.gameObject.SetActive(false);
         paused = false;
+        touchController.gameObject.SetActive(true);
         foreach (GameObject Topp in topDizisi)
         {
             Topp.GetComponent<BallScript>().gameStarted();   
