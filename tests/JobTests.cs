@@ -119,6 +119,35 @@ public class JobTests : GameTest
     }
 
     [Fact]
+    public void Job04_HitThresholdsBringBallsAndDecoys()
+    {
+        var game = Play("Easy");
+        BurnLines(false);
+        Action<int> hitsUpTo = n => { while (game.carpmaSayisi < n) game.Score(1); };
+        Engine.RunSeconds(3.5f);
+        hitsUpTo(5);
+        Assert.Equal(15, game.yeniTop);
+        Engine.RunSeconds(1.3f);
+        Assert.Equal(2, game.toplamCikanTop);
+        hitsUpTo(15);
+        Assert.Equal(25, game.yalanciTop);
+        Engine.RunSeconds(8);
+        Assert.Equal("Top(Yalancı)", Assert.Single(game.yalanciTopDizisi).tag);
+        hitsUpTo(25);
+        Assert.Equal(45, game.yalanciTop);
+        Engine.RunSeconds(8);
+        Assert.Equal(2, game.yalanciTopSayisi);
+
+        // With two decoys made, the next threshold turns the first back into a plain-looking ball.
+        hitsUpTo(45);
+        Assert.Equal(2, game.yalanciTopDizisi.Count);
+        Assert.Equal("Top(Yalancıı)", game.yalanciTopDizisi[0].tag);
+        Assert.Equal("top", game.yalanciTopDizisi[0].GetComponent<SpriteRenderer>().sprite.name);
+        Assert.Equal("Top(Yalancı)", game.yalanciTopDizisi[1].tag);
+        Assert.Equal(75, game.yalanciTop);
+    }
+
+    [Fact]
     public void Job05_LosingABallEndsTheRoundByTheDifficultysRule()
     {
         // Hard: a ball lost before three were launched; the lower score leaves the best one.
@@ -213,6 +242,28 @@ public class JobTests : GameTest
         Input.touches = new[] { Finger(1, TouchPhase.Moved, -2.8f, 0.5f) };
         Engine.RunFrame();
         Assert.Equal(0.5f, Find("RacketSol").transform.position.y, 3);
+    }
+
+    [Fact]
+    public void Job07_BallSpawnedWhilePausedGetsItsPushOnResume()
+    {
+        var game = Play("Easy");
+        BurnLines(false);
+        Click("Pause");
+        game.tryToTopOlusum();
+        Engine.RunSeconds(1.5f);
+        var ball = Assert.Single(game.topDizisi);
+        Vector2 arrow = game.ok.position;
+        Assert.Equal(Vector2.zero, (Vector2)ball.transform.position);
+        Click("Resume");
+        Engine.RunSeconds(3.1f);
+        Vector2 moved = ball.transform.position;
+        Assert.True(moved.magnitude > 0.1f);
+        Assert.Equal(arrow.normalized.y, moved.normalized.y, 3);
+        // The launch asked for meanwhile waited for the countdown, and starts at its next retry.
+        Assert.False(game.okDon);
+        Engine.RunSeconds(1);
+        Assert.True(game.okDon);
     }
 
     [Fact]
