@@ -23,7 +23,7 @@ public class TouchScript : MonoBehaviour {
     void Update()
     {
         // All touches share one held paddle. A new finger's Began replaces it, and any finger's
-        // Ended clears it.
+        // Ended or Canceled clears it.
         foreach (Touch touch in Input.touches)
         {
             Vector3 touchPosition = Camera.main.ScreenToWorldPoint(touch.position);
@@ -120,9 +120,10 @@ public class TouchScript : MonoBehaviour {
                         }
                         break;
                     }
+                case TouchPhase.Canceled:
                 case TouchPhase.Ended:
                     {
-                        // Stationary touches change nothing; only Ended releases the paddle.
+                        // Stationary touches change nothing; only Ended or Canceled releases the paddle.
                         tutulanRacket = null; 
                         break;
                     }

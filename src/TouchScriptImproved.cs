@@ -14,28 +14,31 @@ public class TouchScriptImproved : MonoBehaviour {
 	public LayerMask controller;
 	/// <summary>
 	/// Finger ids of the touches that grabbed each paddle. Moved acts only for the matching finger,
-	/// so another finger landing in the same slot cannot drag it.
+	/// so a finger whose paddle was since grabbed by another cannot drag it.
 	/// </summary>
 	private int sol, sag, alt, ust;
 	
 	// Use this for initialization
-	void Start () {tutulanRacket = new Transform[2];
+	void Start () {tutulanRacket = new Transform[10];
 	}
 	
 	// Update is called once per frame
 	void Update () {
 
-		// Slots in tutulanRacket are keyed by the touch index i, not by fingerId.
-		for (int i = 0; i < Input.touchCount; i++){
+		// Slots in tutulanRacket are keyed by fingerId (i), one for each of up to ten fingers, so a
+		// finger keeps its paddle when an earlier touch ends and the touch index t moves down.
+		for (int t = 0; t < Input.touchCount; t++){
 
-			Vector3 touchPos = Camera.main.ScreenToWorldPoint (Input.GetTouch (i).position);
+			int i = Input.GetTouch (t).fingerId;
+
+			Vector3 touchPos = Camera.main.ScreenToWorldPoint (Input.GetTouch (t).position);
 
 			Vector2 touchPos2D = new Vector2 (touchPos.x, touchPos.y);
 
 			Vector2 rayAsagi = Vector2.zero;
 
 
-			switch (Input.GetTouch (i).phase) {
+			switch (Input.GetTouch (t).phase) {
 
 			case TouchPhase.Began:
 
@@ -49,7 +52,7 @@ public class TouchScriptImproved : MonoBehaviour {
 					// The four tags differ, so at most one of these blocks runs for a hit.
 					if (hit.transform.tag == "RacketSol") {
 
-						sol = Input.touches [i].fingerId;
+						sol = Input.touches [t].fingerId;
 
 						tutulanRacket [i] = racketSol;
 
@@ -59,7 +62,7 @@ public class TouchScriptImproved : MonoBehaviour {
 
 						tutulanRacket [i] = racketSag;
 
-						sag = Input.touches [i].fingerId;
+						sag = Input.touches [t].fingerId;
 
 					}
 				
@@ -67,7 +70,7 @@ public class TouchScriptImproved : MonoBehaviour {
 
 						tutulanRacket [i] = racketAlt;
 
-						alt = Input.touches [i].fingerId;
+						alt = Input.touches [t].fingerId;
 
 						
 					}
@@ -76,7 +79,7 @@ public class TouchScriptImproved : MonoBehaviour {
 
 						tutulanRacket [i] = racketUst;
 
-						ust = Input.touches [i].fingerId;
+						ust = Input.touches [t].fingerId;
 						
 					}
 							
@@ -92,7 +95,7 @@ public class TouchScriptImproved : MonoBehaviour {
 
 					if(tutulanRacket[i].tag=="RacketUst"){
 
-						if (Input.GetTouch (i).fingerId == ust) {
+						if (Input.GetTouch (t).fingerId == ust) {
 
 							// When x is equal, neither branch runs, so there is no cast and no
 							// move.
@@ -134,7 +137,7 @@ public class TouchScriptImproved : MonoBehaviour {
 
 					if(tutulanRacket[i].tag=="RacketAlt"){
 						
-						if (Input.GetTouch (i).fingerId == alt) {
+						if (Input.GetTouch (t).fingerId == alt) {
 							
 							if(tutulanRacket[i].position.x>touchPos2D.x){
 								
@@ -169,7 +172,7 @@ public class TouchScriptImproved : MonoBehaviour {
 
 					if(tutulanRacket[i].tag=="RacketSag"){
 						
-						if (Input.GetTouch (i).fingerId == sag) {
+						if (Input.GetTouch (t).fingerId == sag) {
 							
 							if(tutulanRacket[i].position.y > touchPos2D.y){
 								
@@ -211,7 +214,7 @@ public class TouchScriptImproved : MonoBehaviour {
 
 					if(tutulanRacket[i].tag=="RacketSol"){
 						
-						if (Input.GetTouch (i).fingerId == sol) {
+						if (Input.GetTouch (t).fingerId == sol) {
 							
 							if(tutulanRacket[i].position.y > touchPos2D.y){
 								
@@ -247,9 +250,10 @@ public class TouchScriptImproved : MonoBehaviour {
 				}
 					break;
 					
+				case TouchPhase.Canceled:
 				case TouchPhase.Ended:
 
-					// Frees this slot so a later Began at the same index can grab a paddle.
+					// Frees this finger's slot, so its id can grab a paddle again.
 					tutulanRacket [i] = null;
 						
 						break;

@@ -341,10 +341,18 @@ public class JobTests : GameTest
         Assert.Equal(0.5f, left.position.y, 3);
         Assert.Equal(-0.1f, top.position.x, 3);
 
-        // In swapped order each slot holds the other finger, which may not drag it.
-        Input.touches = new[] { Finger(2, TouchPhase.Moved, -2.8f, -0.5f), Finger(1, TouchPhase.Moved, 0.1f, 4.8f) };
+        // When the first finger lifts, the second moves down an index and keeps its paddle.
+        Input.touches = new[] { Finger(1, TouchPhase.Ended, -2.8f, 0.5f), Finger(2, TouchPhase.Moved, 0, 4.8f) };
         Engine.RunFrame();
-        Assert.Equal(0.5f, left.position.y, 3);
+        Input.touches = new[] { Finger(2, TouchPhase.Moved, 0.1f, 4.8f) };
+        Engine.RunFrame();
+        Assert.Equal(0.1f, top.position.x, 3);
+
+        // A third finger takes the top paddle, and the finger that held it may no longer drag it.
+        Input.touches = new[] { Finger(2, TouchPhase.Stationary, 0.1f, 4.8f), Finger(1, TouchPhase.Began, -2.8f, 0.5f), Finger(3, TouchPhase.Began, 0.1f, 4.8f) };
+        Engine.RunFrame();
+        Input.touches = new[] { Finger(3, TouchPhase.Moved, -0.1f, 4.8f), Finger(2, TouchPhase.Moved, 0.2f, 4.8f), Finger(1, TouchPhase.Stationary, -2.8f, 0.5f) };
+        Engine.RunFrame();
         Assert.Equal(-0.1f, top.position.x, 3);
     }
 
