@@ -33,7 +33,7 @@ public class CounterScript : MonoBehaviour {
             int score = kazanılanScore * (GameManager.instance.mevcutTopSayisi - GameManager.instance.level);
             if (score <= 0)
                 score = 1;
-			source.PlayOneShot(normalTopClip,AudioListener.volume);
+			source.PlayOneShot(normalTopClip);
 			GameManager.instance.Score(score);
 		}
 

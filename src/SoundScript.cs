@@ -13,9 +13,8 @@ public class SoundScript : MonoBehaviour {
         // Only objects tagged "Top" play the sound. Decoys carry another tag and stay silent.
         if(other.gameObject.tag == "Top")
         {
-            // The listener volume scales all output too, so the hit is scaled twice. At 0.75, it
-            // plays at about 0.56.
-            source.PlayOneShot(clipCarpisma, AudioListener.volume);
+            // The listener volume scales all output, so the hit plays at the chosen volume.
+            source.PlayOneShot(clipCarpisma);
         }
     }
 }

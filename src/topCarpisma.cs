@@ -32,7 +32,7 @@ public class topCarpisma : MonoBehaviour {
 				// Only ball-on-ball contact plays the sound. Paddle and blocker exits only adjust
 				// the speed.
 				if(other.transform.tag == "Top" || other.transform.tag == "Top(Yalancı)"){
-				source.PlayOneShot(topCarpismaClip, AudioListener.volume);
+				source.PlayOneShot(topCarpismaClip);
 				}
 
 				transform.parent.GetComponent<BallScript>().controlSpeed();

@@ -81,8 +81,9 @@ namespace UnityEngine
 
     public class AudioSource : Component
     {
-        public void PlayOneShot(AudioClip clip, float volumeScale) =>
-            Console.WriteLine($"sound {clip?.name} at {volumeScale:0.##}");
+        /// <summary>Prints the volume heard: the scale times AudioListener.volume, which scales all output.</summary>
+        public void PlayOneShot(AudioClip clip, float volumeScale = 1) =>
+            Console.WriteLine($"sound {clip?.name} at {volumeScale * AudioListener.volume:0.##}");
     }
 
     public class SpriteRenderer : Component
