@@ -26,7 +26,7 @@ public class topCarpisma : MonoBehaviour {
 				transform.parent.gameObject.layer = 11;
 			}
 		}
-		else if(other.transform.tag == "Top" || other.transform.tag == "Top(Yalancı)" || other.transform.tag == "Top(Yalancıı)" || other.transform.name =="OrtaEngelBlocker" || other.transform.tag == "RacketYan" || other.transform.tag == "RacketUst" || other.transform.tag == "RacketSag" || other.transform.tag == "RacketSol" ) {
+		else if(other.transform.tag == "Top" || other.transform.tag == "Top(Yalancı)" || other.transform.tag == "Top(Yalancıı)" || other.transform.name =="OrtaEngelBlocker" || other.transform.tag == "RacketAlt" || other.transform.tag == "RacketUst" || other.transform.tag == "RacketSag" || other.transform.tag == "RacketSol" ) {
 			if(GameManager.instance.paused == false){
 
 				// Only ball-on-ball contact plays the sound. Paddle and blocker exits only adjust

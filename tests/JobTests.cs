@@ -382,8 +382,8 @@ public class JobTests : GameTest
         var ball = game.topDizisi[0];
         Assert.Equal(10, ball.layer);
         Assert.NotEqual(3.43f, Body(ball).velocity.magnitude, 2);
-        ball.transform.position = new Vector3(0, 4.6f);
-        Body(ball).velocity = new Vector2(0, 5);
+        Place(ball, 0, -4.6f);
+        Body(ball).velocity = new Vector2(0, -5);
         Engine.RunSeconds(0.2f);
         Assert.Equal(3.43f, Body(ball).velocity.magnitude, 3);
 
