@@ -101,7 +101,7 @@ public class TouchScriptImproved : MonoBehaviour {
 							// move.
 							if(tutulanRacket[i].position.x>touchPos2D.x){
 
-								Vector2 startPoint = (Vector2) tutulanRacket [i].position;
+								Vector2 startPoint = tutulanRacket [i].position;
 								
 								// The checked line runs past the touch point by localScale.x, so
 								// the paddle's far edge is tested as well. With the paddle at x 0,
@@ -119,7 +119,7 @@ public class TouchScriptImproved : MonoBehaviour {
 
 							else if(tutulanRacket[i].position.x<touchPos2D.x){
 
-								Vector2 startPoint = (Vector2) tutulanRacket [i].position;
+								Vector2 startPoint = tutulanRacket [i].position;
 								
 								Vector2 direction = new Vector2 (touchPos2D.x+tutulanRacket [i].localScale.x, tutulanRacket [i].position.y);
 								
@@ -141,7 +141,7 @@ public class TouchScriptImproved : MonoBehaviour {
 							
 							if(tutulanRacket[i].position.x>touchPos2D.x){
 								
-								Vector2 startPoint = (Vector2) tutulanRacket [i].position;
+								Vector2 startPoint = tutulanRacket [i].position;
 								
 								Vector2 direction = new Vector2 (touchPos2D.x-tutulanRacket [i].localScale.x, tutulanRacket [i].position.y);
 								
@@ -154,7 +154,7 @@ public class TouchScriptImproved : MonoBehaviour {
 							
 							else if(tutulanRacket[i].position.x<touchPos2D.x){
 								
-								Vector2 startPoint = (Vector2) tutulanRacket [i].position;
+								Vector2 startPoint = tutulanRacket [i].position;
 								
 								Vector2 direction = new Vector2 (touchPos2D.x+tutulanRacket [i].localScale.x, tutulanRacket [i].position.y);
 								
@@ -176,7 +176,7 @@ public class TouchScriptImproved : MonoBehaviour {
 							
 							if(tutulanRacket[i].position.y > touchPos2D.y){
 								
-								Vector2 startPoint = (Vector2) tutulanRacket [i].position;
+								Vector2 startPoint = tutulanRacket [i].position;
 								
 								// Side paddles use a margin of localScale.y divided by 781/357. A
 								// scale of 2.19 gives a margin of about 1.
@@ -194,7 +194,7 @@ public class TouchScriptImproved : MonoBehaviour {
 							
 							else if(tutulanRacket[i].position.y < touchPos2D.y){
 								
-								Vector2 startPoint = (Vector2) tutulanRacket [i].position;
+								Vector2 startPoint = tutulanRacket [i].position;
 								
 								Vector2 direction = new Vector2 (tutulanRacket [i].position.x, touchPos2D.y+tutulanRacket [i].localScale.y/(781f/357f));
 								
@@ -218,7 +218,7 @@ public class TouchScriptImproved : MonoBehaviour {
 							
 							if(tutulanRacket[i].position.y > touchPos2D.y){
 								
-								Vector2 startPoint = (Vector2) tutulanRacket [i].position;
+								Vector2 startPoint = tutulanRacket [i].position;
 								
 								Vector2 direction = new Vector2 (tutulanRacket [i].position.x, touchPos2D.y-tutulanRacket [i].localScale.y/(781f/357f));
 								
@@ -231,7 +231,7 @@ public class TouchScriptImproved : MonoBehaviour {
 							
 							else if(tutulanRacket[i].position.y < touchPos2D.y){
 								
-								Vector2 startPoint = (Vector2) tutulanRacket [i].position;
+								Vector2 startPoint = tutulanRacket [i].position;
 								
 								Vector2 direction = new Vector2 (tutulanRacket [i].position.x, touchPos2D.y+tutulanRacket [i].localScale.y/(781f/357f));
 								
