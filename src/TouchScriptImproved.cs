@@ -106,9 +106,9 @@ public class TouchScriptImproved : MonoBehaviour {
 								// The checked line runs past the touch point by localScale.x, so
 								// the paddle's far edge is tested as well. With the paddle at x 0,
 								// the touch at -3 and a scale of 1, the line is checked out to -4.
-								Vector2 direction = new Vector2 (touchPos2D.x-tutulanRacket [i].localScale.x, tutulanRacket [i].position.y);
+								Vector2 endPoint = new Vector2 (touchPos2D.x-tutulanRacket [i].localScale.x, tutulanRacket [i].position.y);
 								
-								RaycastHit2D knockhit = Physics2D.Linecast (startPoint, direction, blockingLayer);
+								RaycastHit2D knockhit = Physics2D.Linecast (startPoint, endPoint, blockingLayer);
 
 								// Any blocking hit drops the whole move for this frame. The paddle
 								// stays where it was instead of stopping against the obstacle.
@@ -121,9 +121,9 @@ public class TouchScriptImproved : MonoBehaviour {
 
 								Vector2 startPoint = tutulanRacket [i].position;
 								
-								Vector2 direction = new Vector2 (touchPos2D.x+tutulanRacket [i].localScale.x, tutulanRacket [i].position.y);
+								Vector2 endPoint = new Vector2 (touchPos2D.x+tutulanRacket [i].localScale.x, tutulanRacket [i].position.y);
 								
-								RaycastHit2D knockhit = Physics2D.Linecast (startPoint, direction, blockingLayer);
+								RaycastHit2D knockhit = Physics2D.Linecast (startPoint, endPoint, blockingLayer);
 								
 								if(knockhit.transform==null){
 									tutulanRacket[i].position = new Vector2(touchPos2D.x, tutulanRacket[i].position.y);
@@ -143,9 +143,9 @@ public class TouchScriptImproved : MonoBehaviour {
 								
 								Vector2 startPoint = tutulanRacket [i].position;
 								
-								Vector2 direction = new Vector2 (touchPos2D.x-tutulanRacket [i].localScale.x, tutulanRacket [i].position.y);
+								Vector2 endPoint = new Vector2 (touchPos2D.x-tutulanRacket [i].localScale.x, tutulanRacket [i].position.y);
 								
-								RaycastHit2D knockhit = Physics2D.Linecast (startPoint, direction, blockingLayer);
+								RaycastHit2D knockhit = Physics2D.Linecast (startPoint, endPoint, blockingLayer);
 								
 								if(knockhit.transform==null){
 									tutulanRacket[i].position = new Vector2(touchPos2D.x, tutulanRacket[i].position.y);
@@ -156,9 +156,9 @@ public class TouchScriptImproved : MonoBehaviour {
 								
 								Vector2 startPoint = tutulanRacket [i].position;
 								
-								Vector2 direction = new Vector2 (touchPos2D.x+tutulanRacket [i].localScale.x, tutulanRacket [i].position.y);
+								Vector2 endPoint = new Vector2 (touchPos2D.x+tutulanRacket [i].localScale.x, tutulanRacket [i].position.y);
 								
-								RaycastHit2D knockhit = Physics2D.Linecast (startPoint, direction, blockingLayer);
+								RaycastHit2D knockhit = Physics2D.Linecast (startPoint, endPoint, blockingLayer);
 								
 								if(knockhit.transform==null){
 									tutulanRacket[i].position = new Vector2(touchPos2D.x, tutulanRacket[i].position.y);
@@ -180,9 +180,9 @@ public class TouchScriptImproved : MonoBehaviour {
 								
 								// Side paddles use a margin of localScale.y divided by 781/357. A
 								// scale of 2.19 gives a margin of about 1.
-								Vector2 direction = new Vector2 (tutulanRacket [i].position.x, touchPos2D.y-tutulanRacket [i].localScale.y/(781f/357f));
+								Vector2 endPoint = new Vector2 (tutulanRacket [i].position.x, touchPos2D.y-tutulanRacket [i].localScale.y/(781f/357f));
 								
-								RaycastHit2D knockhit = Physics2D.Linecast (startPoint, direction, blockingLayer);
+								RaycastHit2D knockhit = Physics2D.Linecast (startPoint, endPoint, blockingLayer);
 								
 								if(knockhit.transform==null){
 									
@@ -196,9 +196,9 @@ public class TouchScriptImproved : MonoBehaviour {
 								
 								Vector2 startPoint = tutulanRacket [i].position;
 								
-								Vector2 direction = new Vector2 (tutulanRacket [i].position.x, touchPos2D.y+tutulanRacket [i].localScale.y/(781f/357f));
+								Vector2 endPoint = new Vector2 (tutulanRacket [i].position.x, touchPos2D.y+tutulanRacket [i].localScale.y/(781f/357f));
 								
-								RaycastHit2D knockhit = Physics2D.Linecast (startPoint, direction, blockingLayer);
+								RaycastHit2D knockhit = Physics2D.Linecast (startPoint, endPoint, blockingLayer);
 								
 								if(knockhit.transform==null){
 
@@ -220,9 +220,9 @@ public class TouchScriptImproved : MonoBehaviour {
 								
 								Vector2 startPoint = tutulanRacket [i].position;
 								
-								Vector2 direction = new Vector2 (tutulanRacket [i].position.x, touchPos2D.y-tutulanRacket [i].localScale.y/(781f/357f));
+								Vector2 endPoint = new Vector2 (tutulanRacket [i].position.x, touchPos2D.y-tutulanRacket [i].localScale.y/(781f/357f));
 								
-								RaycastHit2D knockhit = Physics2D.Linecast (startPoint, direction, blockingLayer);
+								RaycastHit2D knockhit = Physics2D.Linecast (startPoint, endPoint, blockingLayer);
 								
 								if(knockhit.transform==null){
 									tutulanRacket[i].position = new Vector2(tutulanRacket[i].position.x, touchPos2D.y);
@@ -233,9 +233,9 @@ public class TouchScriptImproved : MonoBehaviour {
 								
 								Vector2 startPoint = tutulanRacket [i].position;
 								
-								Vector2 direction = new Vector2 (tutulanRacket [i].position.x, touchPos2D.y+tutulanRacket [i].localScale.y/(781f/357f));
+								Vector2 endPoint = new Vector2 (tutulanRacket [i].position.x, touchPos2D.y+tutulanRacket [i].localScale.y/(781f/357f));
 								
-								RaycastHit2D knockhit = Physics2D.Linecast (startPoint, direction, blockingLayer);
+								RaycastHit2D knockhit = Physics2D.Linecast (startPoint, endPoint, blockingLayer);
 								
 								if(knockhit.transform==null){
 									tutulanRacket[i].position = new Vector2(tutulanRacket[i].position.x, touchPos2D.y);
