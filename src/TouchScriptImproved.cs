@@ -52,7 +52,7 @@ public class TouchScriptImproved : MonoBehaviour {
 					// The four tags differ, so at most one of these blocks runs for a hit.
 					if (hit.transform.tag == "RacketSol") {
 
-						sol = Input.touches [t].fingerId;
+						sol = i;
 
 						tutulanRacket [i] = racketSol;
 
@@ -62,7 +62,7 @@ public class TouchScriptImproved : MonoBehaviour {
 
 						tutulanRacket [i] = racketSag;
 
-						sag = Input.touches [t].fingerId;
+						sag = i;
 
 					}
 				
@@ -70,7 +70,7 @@ public class TouchScriptImproved : MonoBehaviour {
 
 						tutulanRacket [i] = racketAlt;
 
-						alt = Input.touches [t].fingerId;
+						alt = i;
 
 						
 					}
@@ -79,7 +79,7 @@ public class TouchScriptImproved : MonoBehaviour {
 
 						tutulanRacket [i] = racketUst;
 
-						ust = Input.touches [t].fingerId;
+						ust = i;
 						
 					}
 							
@@ -95,7 +95,7 @@ public class TouchScriptImproved : MonoBehaviour {
 
 					if(tutulanRacket[i].tag=="RacketUst"){
 
-						if (Input.GetTouch (t).fingerId == ust) {
+						if (i == ust) {
 
 							// When x is equal, neither branch runs, so there is no cast and no
 							// move.
@@ -137,7 +137,7 @@ public class TouchScriptImproved : MonoBehaviour {
 
 					if(tutulanRacket[i].tag=="RacketAlt"){
 						
-						if (Input.GetTouch (t).fingerId == alt) {
+						if (i == alt) {
 							
 							if(tutulanRacket[i].position.x>touchPos2D.x){
 								
@@ -172,7 +172,7 @@ public class TouchScriptImproved : MonoBehaviour {
 
 					if(tutulanRacket[i].tag=="RacketSag"){
 						
-						if (Input.GetTouch (t).fingerId == sag) {
+						if (i == sag) {
 							
 							if(tutulanRacket[i].position.y > touchPos2D.y){
 								
@@ -214,7 +214,7 @@ public class TouchScriptImproved : MonoBehaviour {
 
 					if(tutulanRacket[i].tag=="RacketSol"){
 						
-						if (Input.GetTouch (t).fingerId == sol) {
+						if (i == sol) {
 							
 							if(tutulanRacket[i].position.y > touchPos2D.y){
 								
